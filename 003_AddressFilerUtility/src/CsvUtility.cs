@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.IO;
+using Microsoft.VisualBasic.FileIO;
+
+namespace AddressFilerUtility
+{
+    public class CsvUtility
+    {
+        static TextFieldParser parser;
+
+        public static List<string[]> GetCsvReadLines(string file)
+        {
+            ReadCsvFile(file);
+
+            List<string[]> keyList = new List<string[]>();
+            while (!parser.EndOfData)
+            {
+                string[] row = parser.ReadFields();
+                keyList.Add(row);
+            }
+            return keyList;
+        }
+
+        public static List<string[]> GetSearchLiteralInfo(string file, string firstLiteral)
+        {
+            ReadCsvFile(file);
+
+            List<string[]> infoList = new List<string[]>();
+            while (!parser.EndOfData)
+            {
+                string[] row = parser.ReadFields();
+                if (row[2].StartsWith(firstLiteral))
+                {
+                    infoList.Add(row);
+                }
+            }
+            return infoList;
+        }
+
+        public static List<string[]> GetSearchLiteralInfo(string file, List<string> firstLiteralList)
+        {
+            ReadCsvFile(file);
+
+            List<string[]> infoList = new List<string[]>();
+            while (!parser.EndOfData)
+            {
+                string[] row = parser.ReadFields();
+                string firstLiteral = row[2].Substring(0, 1);
+                if (!firstLiteralList.Contains(firstLiteral))
+                {
+                    infoList.Add(row);
+                }
+            }
+            return infoList;
+        }
+
+
+        public static List<string[]> GetSearchInfo(string file, string[] keyArray)
+        {
+            ReadCsvFile(file);
+
+            List<string[]> infoList = new List<string[]>();
+            while (!parser.EndOfData)
+            {
+                string[] row = parser.ReadFields();
+
+                Boolean layoutFlag = true;
+                for (int index = 0; index < row.Length; index++)
+                {
+                    if (row[index] != keyArray[index])
+                    {
+                        layoutFlag = false;
+                        break;
+                    }
+                }
+
+                if (layoutFlag)
+                {
+                    infoList.Add(row);
+                }
+            }
+            return infoList;
+        }
+
+        public static List<string[]> GetSearchDetailInfo(string file, string[] keyArray)
+        {
+            ReadCsvFile(file);
+
+            List<string[]> infoList = new List<string[]>();
+            while (!parser.EndOfData)
+            {
+                string[] row = parser.ReadFields();
+
+                Boolean layoutFlag = true;
+                for (int index = 0; index < row.Length; index++)
+                {
+                    if (string.IsNullOrEmpty(keyArray[index])) continue;
+                    if (row[index].Contains(keyArray[index]) == false)
+                    {
+                        layoutFlag = false;
+                        break;
+                    }
+                }
+
+                if (layoutFlag)
+                {
+                    infoList.Add(row);
+                }
+            }
+            return infoList;
+        }
+
+        private static void ReadCsvFile(string file)
+        {
+            parser = null;
+            parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(file, System.Text.Encoding.GetEncoding("Shift_Jis"));
+            parser.Delimiters = new string[] { "," };
+            parser.TrimWhiteSpace = true;
+        }
+
+        public static void WriteCsvFile( string file, List<string[]> writeList )
+        {
+            using (StreamWriter writer = new StreamWriter(file, false, Encoding.GetEncoding("Shift_Jis")))
+            {
+                foreach (string[] row in writeList)
+                {
+                    string writeLine = string.Join(",", row);
+                    writer.WriteLine(writeLine);
+                }
+            }
+        }
+
+    }
+}
