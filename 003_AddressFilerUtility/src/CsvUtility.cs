@@ -20,6 +20,7 @@ namespace AddressFilerUtility
                 string[] row = parser.ReadFields();
                 keyList.Add(row);
             }
+            parser.Close();
             return keyList;
         }
 
@@ -36,6 +37,7 @@ namespace AddressFilerUtility
                     infoList.Add(row);
                 }
             }
+            parser.Close();
             return infoList;
         }
 
@@ -53,6 +55,7 @@ namespace AddressFilerUtility
                     infoList.Add(row);
                 }
             }
+            parser.Close();
             return infoList;
         }
 
@@ -81,6 +84,7 @@ namespace AddressFilerUtility
                     infoList.Add(row);
                 }
             }
+            parser.Close();
             return infoList;
         }
 
@@ -109,6 +113,7 @@ namespace AddressFilerUtility
                     infoList.Add(row);
                 }
             }
+            parser.Close();
             return infoList;
         }
 
@@ -126,7 +131,7 @@ namespace AddressFilerUtility
             {
                 foreach (string[] row in writeList)
                 {
-                    string writeLine = string.Join(",", row);
+                    string writeLine = string.Join(",", Array.ConvertAll(row, field => field.Contains(",") || field.Contains("\"") ? "\"" + field.Replace("\"", "\"\"") + "\"" : field));
                     writer.WriteLine(writeLine);
                 }
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using AddressFilerConstant;
 using Xunit;
@@ -48,7 +49,7 @@ namespace AddressFiler.Tests
         [Fact]
         public void RegistAppendsTheRow()
         {
-            string[] suzuki = { "鈴木", "次郎", "すずき", "じろう", "", "", "" };
+            string[] suzuki = { "鈴木", "次郎", "すずき", "じろう", "", "", "東京都港区1-2,\"A\"棟" };
             AddressFiler form = this.ShowMainForm();
             this.AnswerMessages(DialogResult.Yes);
             this.OnForm<AddressDialog>(dialog =>
@@ -58,7 +59,8 @@ namespace AddressFiler.Tests
             });
             Click(form, "ButtonRegist");
 
-            Assert.Equal(Lines(Yamada, Sato, Goto, suzuki), this.ReadAddress());
+            // カンマと二重引用符を含む項目は引用符で囲んで保存される
+            Assert.Equal(Lines(Yamada, Sato, Goto).Concat(new[] { "鈴木,次郎,すずき,じろう,,,\"東京都港区1-2,\"\"A\"\"棟\"" }), this.ReadAddress());
             Assert.Equal(Lines(Yamada, Sato, Goto, suzuki), GridLines(form));
         }
 
