@@ -56,7 +56,7 @@ namespace AddressFiler.Tests
         #region "データ"
         protected void WriteAddress(params string[][] rows)
         {
-            File.WriteAllLines(this.addressFile, rows.Select(row => string.Join(",", row)), Encoding.GetEncoding(ProcedureConstant.SHIFT_JIS));
+            File.WriteAllLines(this.addressFile, Lines(rows), Encoding.GetEncoding(ProcedureConstant.SHIFT_JIS));
         }
 
         protected string[] ReadAddress()
