@@ -14,14 +14,14 @@ namespace AddressFilerUtility
         {
             ReadCsvFile(file);
 
-            List<string[]> keyList = new List<string[]>();
+            List<string[]> lineList = new List<string[]>();
             while (!parser.EndOfData)
             {
                 string[] row = parser.ReadFields();
-                keyList.Add(row);
+                lineList.Add(row);
             }
             parser.Close();
-            return keyList;
+            return lineList;
         }
 
         public static List<string[]> GetSearchLiteralInfo(string file, string firstLiteral)
@@ -69,17 +69,17 @@ namespace AddressFilerUtility
             {
                 string[] row = parser.ReadFields();
 
-                Boolean layoutFlag = true;
+                Boolean isMatch = true;
                 for (int index = 0; index < row.Length; index++)
                 {
                     if (row[index] != keyArray[index])
                     {
-                        layoutFlag = false;
+                        isMatch = false;
                         break;
                     }
                 }
 
-                if (layoutFlag)
+                if (isMatch)
                 {
                     infoList.Add(row);
                 }
@@ -97,18 +97,18 @@ namespace AddressFilerUtility
             {
                 string[] row = parser.ReadFields();
 
-                Boolean layoutFlag = true;
+                Boolean isMatch = true;
                 for (int index = 0; index < row.Length; index++)
                 {
                     if (string.IsNullOrEmpty(keyArray[index])) continue;
                     if (row[index].Contains(keyArray[index]) == false)
                     {
-                        layoutFlag = false;
+                        isMatch = false;
                         break;
                     }
                 }
 
-                if (layoutFlag)
+                if (isMatch)
                 {
                     infoList.Add(row);
                 }
@@ -119,7 +119,6 @@ namespace AddressFilerUtility
 
         private static void ReadCsvFile(string file)
         {
-            parser = null;
             parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(file, System.Text.Encoding.GetEncoding("Shift_Jis"));
             parser.Delimiters = new string[] { "," };
             parser.TrimWhiteSpace = true;
