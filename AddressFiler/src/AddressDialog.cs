@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Windows.Forms;
+using AddressFilerConstant;
 using AddressFilerUtility;
 
 namespace AddressFiler
@@ -67,16 +68,16 @@ namespace AddressFiler
                 switch(this.shoriCD)
                 {
                     //新規時は登録ボタンを登録にするのみ
-                    case "regist":
-                        this.ButtonProcedure.Text = "登録";
+                    case ProcedureConstant.REGIST_CODE:
+                        this.ButtonProcedure.Text = ProcedureConstant.REGIST;
                         break;
 
-                    case "update":
-                        this.ButtonProcedure.Text = "修正";
+                    case ProcedureConstant.UPDATE_CODE:
+                        this.ButtonProcedure.Text = ProcedureConstant.UPDATE;
                         SetShowAddressData();
                         break;
 
-                    case "show":
+                    case ProcedureConstant.SHOW_CODE:
                         SetShowAddressData();
                         this.TextBoxFirstName.ReadOnly = true;
                         this.TextBoxFirstNameKana.ReadOnly = true;
@@ -112,12 +113,12 @@ namespace AddressFiler
             //新規登録時の確認メッセージ
             switch (this.shoriCD)
             {
-                case "regist":
-                    dialogResult = MsgBoxUtility.Question("入力された情報を登録します。よろしいですか？", "登録確認");
+                case ProcedureConstant.REGIST_CODE:
+                    dialogResult = MsgBoxUtility.Question(MsgConstant.REGIST_KAKUNIN, MsgConstant.REGIST_CAPTION);
                     break;
 
-                case "update":
-                    dialogResult = MsgBoxUtility.Question("入力された情報で修正します。よろしいですか？", "修正確認");
+                case ProcedureConstant.UPDATE_CODE:
+                    dialogResult = MsgBoxUtility.Question(MsgConstant.UPDATE_KAKUNIN, MsgConstant.UPDATE_CAPTION);
                     break;
             }
             //ダイアログ返答がはいの場合処理を行う
@@ -128,20 +129,20 @@ namespace AddressFiler
                 switch (this.shoriCD)
                 {
                     //新規登録の時は入力チェックをして登録する
-                    case "regist":
-                        addressData = CsvUtility.GetCsvReadLines(ConfigurationManager.AppSettings["addressData"]);
+                    case ProcedureConstant.REGIST_CODE:
+                        addressData = CsvUtility.GetCsvReadLines(ConfigurationManager.AppSettings[AppConstant.ADDRESS_DATA]);
                         inputArray = CreateInputArray();
                         if (!this.isCorrectInput(inputArray))
                         {
                             return;
                         }
                         addressData.Add(inputArray);
-                        CsvUtility.WriteCsvFile(ConfigurationManager.AppSettings["addressData"], addressData);
+                        CsvUtility.WriteCsvFile(ConfigurationManager.AppSettings[AppConstant.ADDRESS_DATA], addressData);
                         break;
 
                     //更新時は入力チェックと値変更チェックを行い、問題なければ更新する
-                    case "update":
-                        addressData = CsvUtility.GetCsvReadLines(ConfigurationManager.AppSettings["addressData"]);
+                    case ProcedureConstant.UPDATE_CODE:
+                        addressData = CsvUtility.GetCsvReadLines(ConfigurationManager.AppSettings[AppConstant.ADDRESS_DATA]);
                         inputArray = CreateInputArray();
                         //値が変更出ていなければ更新しない
                         if (!isChangeData(inputArray))
@@ -173,7 +174,7 @@ namespace AddressFiler
                                 break;
                             }
                         }
-                        CsvUtility.WriteCsvFile(ConfigurationManager.AppSettings["addressData"], addressData);
+                        CsvUtility.WriteCsvFile(ConfigurationManager.AppSettings[AppConstant.ADDRESS_DATA], addressData);
                         break;
                 }
                 this.Close();
@@ -226,37 +227,37 @@ namespace AddressFiler
             string messageStr = string.Empty;
             if (string.IsNullOrEmpty(inputArray[0]))
             {
-                messageStr = "姓は必須入力です。";
+                messageStr = MsgConstant.NO_INPUT_LASTNAME;
                 isCorrectInput = false;
             }
             else if (string.IsNullOrEmpty(inputArray[1]))
             {
-                messageStr = "名は必須入力です。";
+                messageStr = MsgConstant.NO_INPUT_FIRSTNAME;
                 isCorrectInput = false;
             }
             else if (string.IsNullOrEmpty(inputArray[2]))
             {
-                messageStr = "姓（かな）は必須入力です。";
+                messageStr = MsgConstant.NO_INPUT_LASTNAME_KANA;
                 isCorrectInput = false;
             }
             else if (string.IsNullOrEmpty(inputArray[3]))
             {
-                messageStr = "名（かな）は必須入力です。";
+                messageStr = MsgConstant.NO_INPUT_FIRSTNAME_KANA;
                 isCorrectInput = false;
             }
 
             string titleStr = string.Empty;
             if (!isCorrectInput)
             {
-                titleStr = "必須項目未入力";
+                titleStr = MsgConstant.NO_INPUT_CAPTION;
             }
             else
             {
-                List<string[]> searchInfo = CsvUtility.GetSearchInfo(ConfigurationManager.AppSettings["addressData"], inputArray);
+                List<string[]> searchInfo = CsvUtility.GetSearchInfo(ConfigurationManager.AppSettings[AppConstant.ADDRESS_DATA], inputArray);
                 if (searchInfo.Count != 0)
                 {
-                    titleStr = "エラー";
-                    messageStr = "該当情報が既に存在しています。";
+                    titleStr = MsgConstant.ERROR_CAPTION;
+                    messageStr = MsgConstant.EXIST_GAITO_ERROR;
                     isCorrectInput = false;
                 }
             } 
@@ -286,7 +287,7 @@ namespace AddressFiler
             //そもそも、修正が行われていない場合はアラートを出して修正しない
             if (!isChange)
             {
-                MsgBoxUtility.Exclamation("修正が行われていません。データを変更してから修正ボタンを押してください。", "データ未修正");
+                MsgBoxUtility.Exclamation(MsgConstant.NO_CHANGE_EXCLAMINATION, MsgConstant.NO_CHANGE_CAPTION);
             }
 
             return isChange;

@@ -10,6 +10,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using AddressFilerConstant;
 using AddressFilerUtility;
 
 namespace AddressFiler
@@ -343,7 +344,7 @@ namespace AddressFiler
             if (isEmpty)
             {
                 // Returning here keeps the dialog open so the user can enter a criterion.
-                MsgBoxUtility.Error("検索条件が入力されていません。", "検索条件未入力");
+                MsgBoxUtility.Error(MsgConstant.NO_SEARCH_CONDITION, MsgConstant.NO_SEARCH_CAPTION);
                 return;
             }
             
@@ -359,7 +360,7 @@ namespace AddressFiler
             {
                 // Nothing matched, so the dialog stays open with the entered criteria for another
                 // try.
-                MsgBoxUtility.Information("該当情報は存在しません。", string.Empty);
+                MsgBoxUtility.Information(MsgConstant.NO_GAITO_ERROR, string.Empty);
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using Microsoft.VisualBasic.FileIO;
+using AddressFilerConstant;
 
 namespace AddressFilerUtility
 {
@@ -119,14 +120,14 @@ namespace AddressFilerUtility
 
         private static void ReadCsvFile(string file)
         {
-            parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(file, System.Text.Encoding.GetEncoding("Shift_Jis"));
+            parser = new Microsoft.VisualBasic.FileIO.TextFieldParser(file, System.Text.Encoding.GetEncoding(ProcedureConstant.SHIFT_JIS));
             parser.Delimiters = new string[] { "," };
             parser.TrimWhiteSpace = true;
         }
 
         public static void WriteCsvFile( string file, List<string[]> writeList )
         {
-            using (StreamWriter writer = new StreamWriter(file, false, Encoding.GetEncoding("Shift_Jis")))
+            using (StreamWriter writer = new StreamWriter(file, false, Encoding.GetEncoding(ProcedureConstant.SHIFT_JIS)))
             {
                 foreach (string[] row in writeList)
                 {

@@ -1,15 +1,16 @@
 using System.Runtime.InteropServices;
 using System.Text;
 using System.IO;
+using AddressFilerConstant;
 
 namespace AddressFilerUtility
 {
     public class IniUtility
     {
-        [DllImport("KERNEL32.DLL")]
+        [DllImport(ProcedureConstant.KERNEL32_DLL)]
         public static extern uint GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, uint nSize, string lpFileName);
 
-        [DllImport("KERNEL32.DLL")]
+        [DllImport(ProcedureConstant.KERNEL32_DLL)]
         public static extern uint WritePrivateProfileString(string lpAppName, string lpKeyName, string lpString, string lpFileName);
 
         public static string GetIniInfo(string section, string key, string filePath)
